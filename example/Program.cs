@@ -7,12 +7,11 @@ public static class Program
 	public static void Main()
 	{
 		CommentListItem comment = BuildCommentRow();
-		foreach (float age in new float[] { 300.0f, 7200.0f, 259200.0f, 3000000.0f, 40000000.0f, -30.0f, 600.0f })
+		foreach (float age in new float[] { 300.0f, 7200.0f, 259200.0f, 3000000.0f, 40000000.0f, -30.0f })
 		{
-			// the last one is empty
-			comment.SetItemData(age == 600.0f ? new Comment("", age, "") : new Comment("Ann", age, "Nice level!"));
-			Console.WriteLine(comment.lblName.Text + ": " + comment.lblComment.Text);
+			PrintComment(comment, new Comment("Ann", age, "Nice level!"));
 		}
+		PrintComment(comment, new Comment("", 600.0f, ""));
 
 		AchievementsPanel panel = BuildAchievementsScene(1, 7, 24);
 		PrintAchievements(panel);
@@ -70,6 +69,12 @@ public static class Program
 		GameObject label = new GameObject("Label");
 		label.transform.SetParent(parent.transform);
 		return label.AddComponent<SpriteText>();
+	}
+
+	static void PrintComment(CommentListItem row, Comment comment)
+	{
+		row.SetItemData(comment);
+		Console.WriteLine(row.lblName.Text + ": " + row.lblComment.Text);
 	}
 
 	static void PrintAchievements(AchievementsPanel panel)
