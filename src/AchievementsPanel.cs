@@ -46,11 +46,11 @@ public class AchievementsPanel : GUIBasePanel
 		    {
 				if (GCManager.instance.HasAchievement(i + 1))
 				{
-					item = (UIListItemContainer)achievementsScrollList.CreateItem (pfbAchievementListItemYes);
+					item = achievementsScrollList.CreateItem (pfbAchievementListItemYes);
 				}
 				else
 				{
-			        item = (UIListItemContainer)achievementsScrollList.CreateItem(pfbAchievementListItemNo);
+			        item = achievementsScrollList.CreateItem(pfbAchievementListItemNo);
 		        }
 
 		        // Holds the same 1-based achievement id, not the list index.
