@@ -195,7 +195,7 @@ public class CommentListItem : MonoBehaviour
 		}
 		else
 		{
-			lblComment.Text = description = "No comment available for this app ...";
+			lblComment.Text = "No comment available for this app ...";
 		}
     }
 }
